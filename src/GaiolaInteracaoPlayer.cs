@@ -35,8 +35,7 @@ public class GaiolaInteracaoPlayer : MonoBehaviour
 
 		posPlayer = GameObject.Find ("Player_01").transform;
 		posGorila = GameObject.Find ("Gorilla").transform;
-		// Finds the first object named "Gaiola", which is not necessarily this cage.
-		gaiolaFixa = GameObject.Find ("Gaiola").transform.GetComponent<GaiolaFixa>();
+		gaiolaFixa = GetComponent<GaiolaFixa> ();
 		gorila = posGorila.GetComponent<safeArea> ();
 		urso = posPlayer.GetComponent<Jogador_01> ();
 		fimJogo = GameObject.Find ("GerenciadorGameOver").GetComponent<gameOver> ();
