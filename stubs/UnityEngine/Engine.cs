@@ -208,7 +208,7 @@ namespace UnityEngine
 				script.started = true;
 				Call(script, "Start");
 			}
-			foreach (MonoBehaviour script in scripts.Where(s => s.gameObject.live))
+			foreach (MonoBehaviour script in scripts)
 			{
 				Call(script, message);
 			}
