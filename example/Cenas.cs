@@ -68,14 +68,16 @@ public static class Cenas
 		}
 	}
 
-	static GameObject Jogador(string nome, float x)
+	static GameObject Jogador<TSensor>(string nome, float x) where TSensor : Component, new()
 	{
 		GameObject jogador = Objeto(nome, x, -2);
 		jogador.AddComponent<Rigidbody2D>();
 		jogador.AddComponent<Animator>();
 		jogador.AddComponent<AudioSource>();
 		Colisor(jogador);
-		Colisor(Objeto("sensor", 0, -1, jogador.transform), true);
+		GameObject sensor = Objeto("sensor", 0, -1, jogador.transform);
+		sensor.AddComponent<TSensor>();
+		Colisor(sensor, true);
 		return jogador;
 	}
 
@@ -100,23 +102,21 @@ public static class Cenas
 
 	static void CenaFase01()
 	{
-		GameObject urso = Jogador("Player_01", -3);
+		GameObject urso = Jogador<sensorChao_p1>("Player_01", -3);
 		Jogador_01 jogador01 = urso.AddComponent<Jogador_01>();
 		jogador01.vPulo = 30;
 		jogador01.vMov = 500;
 		Som_Urso somUrso = urso.AddComponent<Som_Urso>();
 		somUrso.som_Pulo = new AudioClip("pulo_urso");
 		somUrso.som_Acao = new AudioClip("acao_urso");
-		GameObject.Find("Player_01/sensor").AddComponent<sensorChao_p1>();
 
-		GameObject guaxinim = Jogador("Player_02", 3);
+		GameObject guaxinim = Jogador<sensorChao_p2>("Player_02", 3);
 		Jogador_02 jogador02 = guaxinim.AddComponent<Jogador_02>();
 		jogador02.vPulo = 30;
 		jogador02.vMov = 5;
 		Som_Guaxinim somGuaxinim = guaxinim.AddComponent<Som_Guaxinim>();
 		somGuaxinim.som_Pulo = new AudioClip("pulo_guaxinim");
 		somGuaxinim.som_Acao = new AudioClip("acao_guaxinim");
-		GameObject.Find("Player_02/sensor").AddComponent<sensorChao_p2>();
 		Colisor(Objeto("garras", 0.5f, 0, guaxinim.transform), true);
 
 		GameObject chao = Objeto("chao", 0, -3);
