@@ -114,7 +114,7 @@ public class GaiolaInteracaoPlayer : MonoBehaviour
 				segurandoGaiola = true;
 			}
 			
-			else
+			else if (segurandoGaiola)
 			{
 				segurandoGaiola = false;
 				print ("soltou gaiola");

@@ -14,6 +14,8 @@ public class GuardarRanking : MonoBehaviour {
 
 	public string datas;
 
+	int indicePontos = - 1; //posição em que IncluirRankingPontos pôs a pontuação; -1 se ficou de fora
+
 
 	// Use this for initialization
 	void Start () 
@@ -48,6 +50,7 @@ public class GuardarRanking : MonoBehaviour {
 				break;
 			}
 		}
+		indicePontos = indice;
 
 		if (indice >= 0) 
 		{
@@ -64,7 +67,7 @@ public class GuardarRanking : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Uses rankingPontos to find the position, so IncluirRankingPontos must have run first.
+	/// Puts the date where IncluirRankingPontos put the score, so that method must have run first.
 	/// </summary>
 	void IncluirRankingDatas()
 	{
@@ -79,7 +82,7 @@ public class GuardarRanking : MonoBehaviour {
 		
 		for (int i = 0; i < numPosicoes_d; i++) 
 		{
-			if (pontos > rankingPontos[i]) 
+			if (i == indicePontos) 
 			{
 				indice = i;
 				break;

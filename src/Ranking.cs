@@ -113,7 +113,7 @@ public class Ranking : MonoBehaviour {
 		}
 
 		//mostrar o resultado - Pontuação
-		if (pontos > 0) 
+		if (rankingPontos[0] > 0) 
 		{
 			if(rankingPontos[0] > 0)
 			{

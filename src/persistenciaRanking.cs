@@ -24,13 +24,14 @@ public class persistenciaRanking : MonoBehaviour {
 	void Update () 
 	{
 			string dia, mes, ano, horas, minutos, segundos; //Para organizar melhor
+			System.DateTime agora = System.DateTime.Now; //um instante só para todas as partes
 
-			dia = System.DateTime.Now.Day.ToString ();
-			mes = System.DateTime.Now.Month.ToString ();
-			ano = System.DateTime.Now.Year.ToString ();
-			horas = System.DateTime.Now.Hour.ToString ();
-			minutos = System.DateTime.Now.Minute.ToString ();
-			segundos = System.DateTime.Now.Second.ToString ();
+			dia = agora.Day.ToString ();
+			mes = agora.Month.ToString ();
+			ano = agora.Year.ToString ();
+			horas = agora.Hour.ToString ();
+			minutos = agora.Minute.ToString ();
+			segundos = agora.Second.ToString ();
 
 			// The parts are not zero-padded. Example: 9:05:03 on 7 March 2024 shows as "9:5:3 -
 			// 7/3/2024".

@@ -91,6 +91,7 @@ public class Fase01Testes : Jogo
 		Agarrar("Jaula_1");
 		Comandos("segura 1 RIGHT_DPAD", "passa 5", "solta 1 RIGHT_DPAD");
 		Assert.InRange(Posicao("Jaula_1/Gaiola").x - Posicao("Player_01").x, -0.5f, 0.5f);
+		Comandos("solta 1 ACTION_1", "passa 3");
 		Arremessar("Jaula_1");
 		Assert.Equal("fase01", Cena);
 		Assert.True(Em<GaiolaFixa>("Jaula_1/Gaiola").soltar);

@@ -93,11 +93,15 @@ public class TelasTestes : Jogo
 	}
 
 	[Fact]
-	public void SemPontosMostraAMensagemDeVazio()
+	public void SemPontosMostraORankingGuardadoOuAMensagemDeVazio()
 	{
 		AbrirRanking(0, "x");
 		Assert.Equal("Sem nada ainda!", Em<UnityEngine.UI.Text>("Ranking/vazio").text);
 		Assert.Equal("", Ranking.primeiroLugar_pontuacao.text);
+		GuardarRanking((9, "a"));
+		AbrirRanking(0, "x");
+		Assert.Equal("9", Ranking.primeiroLugar_pontuacao.text);
+		Assert.Equal("a", Ranking.primeiroLugar_data.text);
 	}
 
 	[Fact]
