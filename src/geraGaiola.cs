@@ -41,20 +41,20 @@ public class geraGaiola : MonoBehaviour
 			
 			if (gerador == 1)
 			{
-				GameObject gaiolaGerada = Instantiate(Gaiola01, transform.position, transform.rotation) as GameObject;
+				GameObject gaiolaGerada = Instantiate(Gaiola01, transform.position, transform.rotation);
 				gaiolaGerada.name = "Jaula_" + contadorJaulas;
 				contadorJaulas += 1;
 			}
 		
 			if (gerador == 2)
 			{
-				GameObject gaiolaGerada = Instantiate(Gaiola02, transform.position, transform.rotation) as GameObject;
+				GameObject gaiolaGerada = Instantiate(Gaiola02, transform.position, transform.rotation);
 				gaiolaGerada.name = "Jaula_" + contadorJaulas;
 				contadorJaulas += 1;
 			}
 			if (gerador == 3)
 			{
-				GameObject gaiolaGerada = Instantiate(Gaiola03, transform.position, transform.rotation) as GameObject;
+				GameObject gaiolaGerada = Instantiate(Gaiola03, transform.position, transform.rotation);
 				gaiolaGerada.name = "Jaula_" + contadorJaulas;
 				contadorJaulas += 1;
 			}
