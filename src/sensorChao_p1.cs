@@ -43,9 +43,9 @@ public class sensorChao_p1 : MonoBehaviour
 	/// Leaving any ground object clears the flags, even if another ground collider is still being
 	/// touched.
 	/// </summary>
-	void OnTriggerExit2D(Collider2D sos)
+	void OnTriggerExit2D(Collider2D col)
 	{
-		if(sos.gameObject.tag == "chao")
+		if(col.gameObject.tag == "chao")
 		{
 			urso.noChao = false;
 			urso.FimPulo = false;

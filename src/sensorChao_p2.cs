@@ -40,9 +40,9 @@ public class sensorChao_p2 : MonoBehaviour
 	/// Leaving any ground object clears the flags, even if another ground collider is still being
 	/// touched.
 	/// </summary>
-	void OnTriggerExit2D(Collider2D sos)
+	void OnTriggerExit2D(Collider2D col)
 	{
-		if(sos.gameObject.tag == "chao")
+		if(col.gameObject.tag == "chao")
 		{
 			guaxinim.noChao = false;
 			guaxinim.FimPulo = false;
