@@ -6,7 +6,7 @@ public class Fase01Testes : Jogo
 {
 	static void Agarrar(string jaula) => Comandos("segura 1 ACTION_1", "passa 1", $"toca Player_01 {jaula}/Gaiola", "passa 1");
 
-	static void Arremessar(string jaula) => Comandos("solta 1 ACTION_1", "passa 1", $"separa Player_01 {jaula}/Gaiola", "passa 1");
+	static void Arremessar(string jaula, int passosEmContato = 1) => Comandos("solta 1 ACTION_1", $"passa {passosEmContato}", $"separa Player_01 {jaula}/Gaiola", "passa 1");
 
 	[Fact]
 	public void UrsoAndaViraEAgeComSomEAnimacao()
@@ -91,8 +91,7 @@ public class Fase01Testes : Jogo
 		Agarrar("Jaula_1");
 		Comandos("segura 1 RIGHT_DPAD", "passa 5", "solta 1 RIGHT_DPAD");
 		Assert.InRange(Posicao("Jaula_1/Gaiola").x - Posicao("Player_01").x, -0.5f, 0.5f);
-		Comandos("solta 1 ACTION_1", "passa 3");
-		Arremessar("Jaula_1");
+		Arremessar("Jaula_1", 4);
 		Assert.Equal("fase01", Cena);
 		Assert.True(Em<GaiolaFixa>("Jaula_1/Gaiola").soltar);
 		Assert.Equal(1.7f, Em<Rigidbody2D>("Jaula_1/Gaiola").velocity.x, 3);
